@@ -62,7 +62,7 @@ namespace MyNetLibrary.WinRing0.Example
         /// </summary>
         private static int PrintMsr(string file, string name)
         {
-            if (Array.IndexOf(Enum.GetNames<MSRRegisters>(), name) < 0)
+            if (!Enum.IsDefined(typeof(MSRRegisters), name))
             {
                 Console.Error.WriteLine($"{name} is no {nameof(MSRRegisters)} member");
                 return 1;
